@@ -926,13 +926,10 @@ namespace ColorWarlock {
                     e.Graphics.DrawRectangle(new Pen(BorderColor), BorderRectSelected);
                 }
 
-                // This disposes the Graphics object supplied by the event args.
-                e.Graphics.Dispose();
             }
             catch
             {
                 MessageBox.Show("Error while trying to draw ColorCombo items!", "ColorCombo Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                e.Graphics.Dispose();
             }
         }
 
@@ -1024,13 +1021,10 @@ namespace ColorWarlock {
                     e.Graphics.DrawRectangle(new Pen(BorderColor), BorderRectSelected);
                 }
 
-                e.Graphics.Dispose();
-
             }
             catch
             {
                 MessageBox.Show("Error while trying to draw ColorList items!", "ColorList Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                e.Graphics.Dispose();
             }
         }
 
@@ -1120,13 +1114,10 @@ namespace ColorWarlock {
                     e.Graphics.DrawRectangle(new Pen(BorderColor), BorderRectSelected);
                 }
 
-                e.Graphics.Dispose();
-
             }
             catch
             {
                 MessageBox.Show("Error while trying to draw ColorBlendList items!", "ColorBlendList Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                e.Graphics.Dispose();
             }
         }
 
