@@ -140,7 +140,7 @@ namespace ColorWarlock {
             this.lblColorCount.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.lblColorCount.Location = new System.Drawing.Point(435, 146);
             this.lblColorCount.Name = "lblColorCount";
-            this.lblColorCount.Size = new System.Drawing.Size(139, 13);
+            this.lblColorCount.Size = new System.Drawing.Size(139, 14);
             this.lblColorCount.TabIndex = 10;
             this.lblColorCount.Text = "0";
             this.lblColorCount.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -842,7 +842,7 @@ namespace ColorWarlock {
             //
             this.lblYText.Location = new System.Drawing.Point(99, 6);
             this.lblYText.Name = "lblYText";
-            this.lblYText.Size = new System.Drawing.Size(41, 13);
+            this.lblYText.Size = new System.Drawing.Size(41, 14);
             this.lblYText.TabIndex = 5;
             this.lblYText.Text = "0";
             this.lblYText.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -851,7 +851,7 @@ namespace ColorWarlock {
             //
             this.lblXText.Location = new System.Drawing.Point(29, 6);
             this.lblXText.Name = "lblXText";
-            this.lblXText.Size = new System.Drawing.Size(41, 13);
+            this.lblXText.Size = new System.Drawing.Size(41, 14);
             this.lblXText.TabIndex = 44;
             this.lblXText.Text = "0";
             this.lblXText.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;

@@ -620,7 +620,7 @@ namespace ColorWarlock {
         {
             LoadColors(colorCombo);
             LoadColors(crosshairCombo);
-            crosshairCombo.Text = "Black";
+            crosshairCombo.SelectedItem = Color.Black;
 
             //If the last character is not an path Then concatenate one
             if (ApplicationStartupPath.EndsWith(Path.DirectorySeparatorChar.ToString()))
@@ -2001,10 +2001,11 @@ namespace ColorWarlock {
                     RectangleF SourceRectangleDimensions = new Rectangle(ScreenImage.Width / 4, ScreenImage.Height / 4, ScreenImage.Width / 2, ScreenImage.Height / 2);
                     RectangleF DestinationRectangleDimensions = new Rectangle(0, 0, ScreenImage.Width, ScreenImage.Height);
 
-                    // This draws the bitmap onto itself through its own Graphics, so the capture
-                    // is replaced by its zoomed centre in place. The sample below is read after
-                    // this step, so it comes from the zoomed image.
-                    g.DrawImage(ScreenImage, DestinationRectangleDimensions, SourceRectangleDimensions, GraphicsUnit.Pixel);
+                    // This draws a copy of the bitmap onto the bitmap through its own Graphics, so
+                    // the capture is replaced by its zoomed centre in place. Reading from the copy
+                    // keeps rows already written from being read again. The sample below is read
+                    // after this step, so it comes from the zoomed image.
+                    g.DrawImage(new Bitmap(ScreenImage), DestinationRectangleDimensions, SourceRectangleDimensions, GraphicsUnit.Pixel);
 
                     //Find the acurate center and sample color of the enlarged screenshot
                     PointF center_location = Center(new RectangleF(0, 0, ScreenImage.Size.Width, ScreenImage.Size.Height));
@@ -2027,9 +2028,9 @@ namespace ColorWarlock {
                     Int32 dot_radius = 4;
                     Int32 dot_offset = 3;
                     var mypen = new System.Drawing.Pen(System.Drawing.Brushes.Red);
-                    // The crosshair colour is resolved from the combo text by name. The combo only
-                    // holds named, non-system colours, and the load routine sets it to "Black".
-                    Color EyeDropperColor = System.Drawing.Color.FromName(crosshairCombo.Text);
+                    // The crosshair colour is the colour selected in the combo, which only holds
+                    // named, non-system colours. The load routine selects Black.
+                    Color EyeDropperColor = (Color)crosshairCombo.SelectedItem;
                     mypen.Color = EyeDropperColor;
 
                     //The inner box in the center
@@ -2053,9 +2054,9 @@ namespace ColorWarlock {
                     g.DrawLine(mypen, new Point(center_x + 1, center_y - 10), new Point(center_x + 1, center_y - dot_offset));// shadow
                     g.DrawLine(mypen, new Point(center_x + 1, center_y + dot_radius), new Point(center_x + 1, center_y + 10));// shadow
 
-                    // This zooms the already-zoomed bitmap onto itself again through the same
-                    // rectangles, crosshair included, before it is shown.
-                    g.DrawImage(ScreenImageClone, DestinationRectangleDimensions, SourceRectangleDimensions, GraphicsUnit.Pixel);
+                    // This zooms a copy of the already-zoomed bitmap onto itself again through the
+                    // same rectangles, crosshair included, before it is shown.
+                    g.DrawImage(new Bitmap(ScreenImageClone), DestinationRectangleDimensions, SourceRectangleDimensions, GraphicsUnit.Pixel);
 
                     //Show the final image
                     ScreenEyeDropper.Image = (Image)ScreenImageClone;

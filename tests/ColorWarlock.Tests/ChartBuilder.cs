@@ -9,11 +9,19 @@ using Xunit;
 namespace ColorWarlock.Tests
 {
     /// <summary>
-    /// Reaches the chart builder's private controls and handlers, as the tests need them.
+    /// Opens the chart builder as Program.cs does and reaches its private controls and handlers.
     /// </summary>
     static class ChartBuilder
     {
         const BindingFlags Members = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        public static frmColorPicker Open()
+        {
+            frmColorPicker form = new frmColorPicker();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
 
         public static T Get<T>(object form, string name)
         {
@@ -38,6 +46,17 @@ namespace ColorWarlock.Tests
         public static void Click(object form, string handler)
         {
             Call(form, handler, form, EventArgs.Empty);
+        }
+
+        public static void KeyUp(object form, string box, string text)
+        {
+            Get<TextBox>(form, box).Text = text;
+            Call(form, box + "_KeyUp", form, new KeyEventArgs(Keys.A));
+        }
+
+        public static string Modified(object form)
+        {
+            return Get<ToolStripStatusLabel>(form, "ColorChartColorFileModified").Text;
         }
 
         /// <summary>
