@@ -63,6 +63,7 @@ namespace ColorWarlock {
             this.MenuFileImportJascPal = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuFileImportGIMPPal = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuFileSep2 = new System.Windows.Forms.ToolStripSeparator();
+            this.MenuFileCheckUpdates = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuFileClose = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuEdit = new System.Windows.Forms.ToolStripMenuItem();
             this.MoveColorUp = new System.Windows.Forms.ToolStripMenuItem();
@@ -436,6 +437,7 @@ namespace ColorWarlock {
             this.MenuFileSep1,
             this.MenuFileImport,
             this.MenuFileSep2,
+            this.MenuFileCheckUpdates,
             this.MenuFileClose});
             this.MenuFile.Name = "MenuFile";
             this.MenuFile.Padding = new System.Windows.Forms.Padding(0);
@@ -519,6 +521,13 @@ namespace ColorWarlock {
             //
             this.MenuFileSep2.Name = "MenuFileSep2";
             this.MenuFileSep2.Size = new System.Drawing.Size(213, 6);
+            //
+            //MenuFileCheckUpdates
+            //
+            this.MenuFileCheckUpdates.Name = "MenuFileCheckUpdates";
+            this.MenuFileCheckUpdates.Size = new System.Drawing.Size(216, 22);
+            this.MenuFileCheckUpdates.Text = "Check for &Updates";
+            this.MenuFileCheckUpdates.Click += new System.EventHandler(this.MenuFileCheckUpdates_Click);
             //
             //MenuFileClose
             //
@@ -1272,6 +1281,7 @@ namespace ColorWarlock {
         private System.Windows.Forms.Label lblX;
         private System.Windows.Forms.ToolStripStatusLabel ColorChartColorFileModified;
         private System.Windows.Forms.ToolStripSeparator MenuFileSep2;
+        private System.Windows.Forms.ToolStripMenuItem MenuFileCheckUpdates;
         private System.Windows.Forms.OpenFileDialog ImportColorFileDialog;
         internal System.Windows.Forms.ComboBox crosshairCombo;
         private System.Windows.Forms.Label lblScreenGrabInfo;

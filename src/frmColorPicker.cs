@@ -1841,6 +1841,17 @@ namespace ColorWarlock {
             }
         }
 
+        /// <summary>
+        /// Shows the Check for Updates dialog over the chart builder.
+        /// </summary>
+        private void MenuFileCheckUpdates_Click(System.Object sender, System.EventArgs e)
+        {
+            using (frmCheckUpdates checkUpdates = new frmCheckUpdates())
+            {
+                checkUpdates.ShowDialog(this);
+            }
+        }
+
         private void MenuFileClose_Click(System.Object sender, System.EventArgs e)
         {
             this.Close();
