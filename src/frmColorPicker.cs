@@ -925,7 +925,6 @@ namespace ColorWarlock {
                     BorderRectSelected.Inflate(-1, 0);
                     e.Graphics.DrawRectangle(new Pen(BorderColor), BorderRectSelected);
                 }
-
             }
             catch
             {
@@ -2016,7 +2015,10 @@ namespace ColorWarlock {
                     // the capture is replaced by its zoomed centre in place. Reading from the copy
                     // keeps rows already written from being read again. The sample below is read
                     // after this step, so it comes from the zoomed image.
-                    g.DrawImage(new Bitmap(ScreenImage), DestinationRectangleDimensions, SourceRectangleDimensions, GraphicsUnit.Pixel);
+                    using (Bitmap zoomSource = new Bitmap(ScreenImage))
+                    {
+                        g.DrawImage(zoomSource, DestinationRectangleDimensions, SourceRectangleDimensions, GraphicsUnit.Pixel);
+                    }
 
                     //Find the acurate center and sample color of the enlarged screenshot
                     PointF center_location = Center(new RectangleF(0, 0, ScreenImage.Size.Width, ScreenImage.Size.Height));
@@ -2067,7 +2069,10 @@ namespace ColorWarlock {
 
                     // This zooms a copy of the already-zoomed bitmap onto itself again through the
                     // same rectangles, crosshair included, before it is shown.
-                    g.DrawImage(new Bitmap(ScreenImageClone), DestinationRectangleDimensions, SourceRectangleDimensions, GraphicsUnit.Pixel);
+                    using (Bitmap zoomSource = new Bitmap(ScreenImageClone))
+                    {
+                        g.DrawImage(zoomSource, DestinationRectangleDimensions, SourceRectangleDimensions, GraphicsUnit.Pixel);
+                    }
 
                     //Show the final image
                     ScreenEyeDropper.Image = (Image)ScreenImageClone;
