@@ -9,7 +9,7 @@ using Xunit;
 namespace ColorWarlock.Tests
 {
     /// <summary>
-    /// Opens the chart builder as Program.cs does and reaches its private controls and handlers.
+    /// Opens the real chart builder window and reaches its private controls and handlers.
     /// </summary>
     static class ChartBuilder
     {
