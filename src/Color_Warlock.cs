@@ -44,9 +44,9 @@ namespace ColorWarlock
                 var colors = new float[] { 0f, 0.2f, 0.4f, 0.6f, 0.8f, 1f };
                 // The gradient rect starts at (0,0) and not at Bounds.X/Y. The brush tiles, so the
                 // shading only lines up with the path when Bounds is near the origin. The Blend
-                // sets Positions but no Factors, and the alpha runs from 25 to 50 of FillColor.
+                // uses the ramp as Factors and Positions: the alpha runs evenly from 25 to 50 of FillColor.
                 var gradientBrush = new LinearGradientBrush(new Rectangle(0, 0, Bounds.Width, Bounds.Height), Color.FromArgb(25, FillColor), Color.FromArgb(50, FillColor), LinearGradientMode.Vertical);
-                var blend = new Blend { Positions = colors };
+                var blend = new Blend { Factors = colors, Positions = colors };
                 gradientBrush.Blend = blend;
                 RoundRectGraphics.FillPath(gradientBrush, roundedRect);
                 // The brush is disposed before the border is drawn, so the fill never covers the
