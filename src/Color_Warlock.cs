@@ -216,11 +216,13 @@ namespace ColorWarlock
             int buffer = 0;
             // Rec. 601 luma weights, inverted, so y is 0 for white and 1 for black. Example:
             // LightGray (211,211,211) gives y ≈ 0.17, so black is returned. A colour is treated as
-            // dark once its luma drops to about 127 or lower.
-            double y = 1d - ((0.299 * color.R) + (0.587 * color.G) + (0.114 * color.B)) / 255;
+            // dark once its luma drops to about 127 or lower. A translucent colour is weighed by
+            // its alpha over the menu background, SystemColors.Menu, as it is drawn.
+            double a = color.A / 255d;
+            Color back = SystemColors.Menu;
+            double y = 1d - ((a * ((0.299 * color.R) + (0.587 * color.G) + (0.114 * color.B))) + ((1d - a) * ((0.299 * back.R) + (0.587 * back.G) + (0.114 * back.B)))) / 255;
 
             // Below 0.5 the colour is light and gets black; 0.5 and above is dark and gets white.
-            // Alpha is ignored, so a mostly transparent dark colour still gets white text.
             if (y < 0.5d)
             {
                 buffer = 0;

@@ -81,9 +81,8 @@ namespace ColorWarlock
                                 switch (lastXMLelement)
                                 {
                                     case "Program_Version":
-                                        // Throws FormatException on malformed text such as "1.2a".
-                                        // Only WebException is caught, so that error reaches the
-                                        // caller.
+                                        // Throws FormatException on malformed text such as "1.2a",
+                                        // which the last catch reports.
                                         newVersion = new System.Version(reader.Value);
                                         break;
                                     case "Program_Release_Month":
@@ -112,8 +111,7 @@ namespace ColorWarlock
                     }
                 }
 
-                // Throws if no Program_Version text was read. It sits inside the try but is not a
-                // WebException, so the catch does not take it.
+                // Throws if no Program_Version text was read, which the last catch reports.
                 lblNewVersion.Text = newVersion.ToString();
                 lblNewVersionDate.Text = NewVersionDate;
 
@@ -186,6 +184,11 @@ namespace ColorWarlock
                     txtNews.Text = "Error: " + webEx.Message;
                 }
             }
+            catch (Exception)
+            {
+                // The version file could not be parsed, or held no version.
+                txtNews.Text = "Error: The version info file could not be read.";
+            }
             finally
             {
                 // The reader is closed before the response that owns its stream.
@@ -240,6 +243,7 @@ namespace ColorWarlock
                     // the default browser.
                     myProcess.StartInfo.FileName = updateUri.AbsoluteUri;
                     myProcess.Start();
+                    myProcess.Dispose();
                 }
             }
             catch (Exception ex)

@@ -533,7 +533,7 @@ namespace ColorWarlock {
             //
             this.MenuFileClose.Image = ((System.Drawing.Image)(resources.GetObject("MenuFileClose.Image")));
             this.MenuFileClose.Name = "MenuFileClose";
-            this.MenuFileClose.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.X)));
+            this.MenuFileClose.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.F4)));
             this.MenuFileClose.Size = new System.Drawing.Size(216, 22);
             this.MenuFileClose.Text = "&Close Chart Builder";
             this.MenuFileClose.Click += new System.EventHandler(this.MenuFileClose_Click);

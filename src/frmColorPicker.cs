@@ -80,10 +80,12 @@ namespace ColorWarlock {
                 {
                     //Read the data file as XML and create the array from it using the new object.
                     XmlSerializer serializer = new XmlSerializer(typeof(ColorChartXML));
-                    TextReader reader = new StreamReader(CustomColorFileName);
-                    ColorChartXML data = (ColorChartXML)serializer.Deserialize(reader);
+                    ColorChartXML data;
+                    using (TextReader reader = new StreamReader(CustomColorFileName))
+                    {
+                        data = (ColorChartXML)serializer.Deserialize(reader);
+                    }
                     System.Collections.Generic.List<ColorChart> chart = data.ColorCharts;
-                    reader.Close();
 
                     // With a format version below 1, the current list and header fields are kept
                     // as they are.
@@ -289,6 +291,9 @@ namespace ColorWarlock {
             {
                 //Clear out all existing color charts on load of chart builder
                 colorList.Items.Clear();
+                txtChartName.Text = "";
+                txtChartAuthor.Text = "";
+                txtChartAuthorWebsite.Text = "";
 
                 string texte = string.Empty;
                 string ColorRed = string.Empty;
@@ -726,7 +731,8 @@ namespace ColorWarlock {
                         if (SaveColorFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                         {
                             SaveColorsToFile(SaveColorFileDialog.FileName);
-                            e.Cancel = false;
+                            // A failed save leaves the chart flagged Modified, and cancels the close.
+                            e.Cancel = ColorChartColorFileModified.Text.Contains("Modified");
                         }
                         else
                         {
@@ -811,6 +817,8 @@ namespace ColorWarlock {
             ChartColorNameEditTextBox.Text = itemText[0];
             ChartColorNameEditTextBox.Focus();
             ChartColorNameEditTextBox.SelectAll();
+            ChartColorNameEditTextBox.KeyPress -= new KeyPressEventHandler(EditOver);
+            ChartColorNameEditTextBox.LostFocus -= new System.EventHandler(FocusOver);
             ChartColorNameEditTextBox.KeyPress += new KeyPressEventHandler(EditOver);
             ChartColorNameEditTextBox.LostFocus += new System.EventHandler(FocusOver);
 
@@ -1484,8 +1492,8 @@ namespace ColorWarlock {
             string[] RGBValues = null;
 
             // This requires exactly one space after each comma and 1 to 3 digits per channel. The
-            // pattern is not anchored, so surrounding text also matches.
-            Regex r = new Regex("RGB\\x28\\d{1,3}\\x2C\\x20\\d{1,3}\\x2C\\x20\\d{1,3}\\x29");
+            // pattern is anchored, so the whole text must be the value.
+            Regex r = new Regex("^RGB\\x28\\d{1,3}\\x2C\\x20\\d{1,3}\\x2C\\x20\\d{1,3}\\x29$");
             if (!(r.IsMatch(txtRGBValue.Text)))
             {
                 return;
@@ -1625,7 +1633,7 @@ namespace ColorWarlock {
                             SaveColorsToFile(SaveColorFileDialog.FileName);
                             //Showing the load dialog now gives the user a chance to replace the currently saved file
                             // with another color chart if they want.
-                            if (LoadColorFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                            if (!ColorChartColorFileModified.Text.Contains("Modified") && LoadColorFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                             {
                                 LoadColorsFromFile(LoadColorFileDialog.FileName);
                             }
@@ -1705,7 +1713,7 @@ namespace ColorWarlock {
                             SaveColorsToFile(SaveColorFileDialog.FileName);
                             //Showing the load dialog now gives the user a chance to replace the currently saved file
                             // with another color chart if they want.
-                            if (ImportColorFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                            if (!ColorChartColorFileModified.Text.Contains("Modified") && ImportColorFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                             {
                                 ImportVersion1ColorChart(ImportColorFileDialog.FileName);
                             }
@@ -1760,7 +1768,7 @@ namespace ColorWarlock {
                             SaveColorsToFile(SaveColorFileDialog.FileName);
                             //Showing the load dialog now gives the user a chance to replace the currently saved file
                             // with another color chart if they want.
-                            if (ImportColorFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                            if (!ColorChartColorFileModified.Text.Contains("Modified") && ImportColorFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                             {
                                 ImportJascOrGimpPalette(ImportColorFileDialog.FileName);
                             }
@@ -1815,7 +1823,7 @@ namespace ColorWarlock {
                             SaveColorsToFile(SaveColorFileDialog.FileName);
                             //Showing the load dialog now gives the user a chance to replace the currently saved file
                             // with another color chart if they want.
-                            if (ImportColorFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                            if (!ColorChartColorFileModified.Text.Contains("Modified") && ImportColorFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                             {
                                 ImportJascOrGimpPalette(ImportColorFileDialog.FileName);
                             }
@@ -2066,6 +2074,7 @@ namespace ColorWarlock {
 
                     g.DrawLine(mypen, new Point(center_x + 1, center_y - 10), new Point(center_x + 1, center_y - dot_offset));// shadow
                     g.DrawLine(mypen, new Point(center_x + 1, center_y + dot_radius), new Point(center_x + 1, center_y + 10));// shadow
+                    mypen.Dispose();
 
                     // This zooms a copy of the already-zoomed bitmap onto itself again through the
                     // same rectangles, crosshair included, before it is shown.
@@ -2074,8 +2083,13 @@ namespace ColorWarlock {
                         g.DrawImage(zoomSource, DestinationRectangleDimensions, SourceRectangleDimensions, GraphicsUnit.Pixel);
                     }
 
-                    //Show the final image
+                    //Show the final image, and release the one it replaces
+                    Image shownImage = ScreenEyeDropper.Image;
                     ScreenEyeDropper.Image = (Image)ScreenImageClone;
+                    if (shownImage != null)
+                    {
+                        shownImage.Dispose();
+                    }
                     ScreenEyeDropper.Refresh();
 
                     //Put the sample color from the center of the enlarged screenshot into the current color
@@ -2357,12 +2371,12 @@ namespace ColorWarlock {
         }
 
         /// <summary>
-        /// Dropped text is added exactly as it arrives. Drops from the blend list already hold
-        /// "#hex::hex".
+        /// Dropped text holding "::" is added exactly as it arrives, and other text is ignored.
+        /// Drops from the blend list already hold "#hex::hex".
         /// </summary>
         private void colorList_DragDrop(System.Object sender, System.Windows.Forms.DragEventArgs e)
         {
-            if (e.Data.GetDataPresent(DataFormats.StringFormat))
+            if (e.Data.GetDataPresent(DataFormats.StringFormat) && ((string)e.Data.GetData(DataFormats.StringFormat)).Contains(SplitDelimiter))
             {
                 string mydrag = (string)e.Data.GetData(DataFormats.StringFormat);
                 this.colorList.Items.Add(mydrag);

@@ -29,6 +29,7 @@ namespace ColorWarlock.Tests
 
             ChartBuilder.KeyUp(form, "txtRGBValue", "RGB(10, 20, 30)");
             ChartBuilder.KeyUp(form, "txtRGBValue", "RGB(300, 20, 30)");
+            ChartBuilder.KeyUp(form, "txtRGBValue", "RGB(1, 2, 3)x");
             Assert.Equal("#0A141E", form.txtHTMLValue.Text);
             Assert.Equal(20, form.scGValue.Value);
 
@@ -81,6 +82,8 @@ namespace ColorWarlock.Tests
             ChartBuilder.Call(form, "colorList_DragDrop", form.colorList, new DragEventArgs(drag, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
             Assert.Equal("#FFFFFF::FFFFFF", form.colorList.Items[8]);
             Assert.Equal("9", form.lblColorCount.Text);
+            ChartBuilder.Call(form, "colorList_DragDrop", form.colorList, new DragEventArgs(new DataObject(DataFormats.StringFormat, "plain text"), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+            Assert.Equal(9, form.colorList.Items.Count);
 
             form.colorCombo.SelectedItem = Color.FromName("Red");
             ChartBuilder.Click(form, "picStartColor_DoubleClick");
@@ -121,6 +124,9 @@ namespace ColorWarlock.Tests
         [Fact]
         public void UnmodifiedChartClosesWithoutAsking()
         {
+            form.txtChartName.Focus();
+            ChartBuilder.Call(form.txtChartName, "ProcessCmdKey", Message.Create(form.txtChartName.Handle, 0x100, (IntPtr)Keys.X, IntPtr.Zero), Keys.Control | Keys.X);
+            Assert.True(form.Visible);
             ChartBuilder.Click(form, "MenuFileClose_Click");
             Assert.True(form.IsDisposed || !form.Visible);
         }

@@ -140,5 +140,12 @@ namespace ColorWarlock.Tests
             Answer("404 Not Found", "");
             Assert.Equal("Error: The version info file was not found.", Check());
         }
+
+        [Fact]
+        public void VersionFileWithoutAVersionIsReported()
+        {
+            Answer("200 OK", "<root><Program_Link>http://colorwarlock.example/</Program_Link></root>");
+            Assert.Equal("Error: The version info file could not be read.", Check());
+        }
     }
 }

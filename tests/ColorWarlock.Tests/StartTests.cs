@@ -49,5 +49,23 @@ namespace ColorWarlock.Tests
                 ChartBuilder.Discard(form);
             }
         }
+
+        [Fact]
+        public void SelectedMenuItemTextIsDarkOnTheTranslucentHighlight()
+        {
+            using (ContextMenuStrip menu = new ContextMenuStrip())
+            using (Bitmap bitmap = new Bitmap(100, 20))
+            using (Graphics graphics = Graphics.FromImage(bitmap))
+            {
+                ToolStripMenuItem item = new ToolStripMenuItem("Open");
+                menu.Items.Add(item);
+                item.Select();
+                MenuRenderer.CW_CustomMenus renderer = new MenuRenderer.CW_CustomMenus();
+                renderer.DrawMenuItemBackground(new ToolStripItemRenderEventArgs(graphics, item));
+                ToolStripItemTextRenderEventArgs text = new ToolStripItemTextRenderEventArgs(graphics, item, "Open", new Rectangle(0, 0, 100, 20), Color.Empty, menu.Font, TextFormatFlags.Default);
+                renderer.DrawItemText(text);
+                Assert.Equal(Color.FromArgb(0, 0, 0), text.TextColor);
+            }
+        }
     }
 }
