@@ -20,7 +20,7 @@ namespace ColorWarlock
         string WhatsNew = "";
         string AuthorNews = "";
         string NewVersionDate = "";
-        string xmlURL = "http://colorwarlock.example/colorwarlock/versioninfo.xml";
+        string xmlURL = "https://colorwarlock.example/colorwarlock/versioninfo.xml";
 
         /// <summary>
         /// Constructor

@@ -1,7 +1,9 @@
 using System;
 using System.IO;
 using System.Net;
+using System.Net.Security;
 using System.Net.Sockets;
+using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -11,18 +13,23 @@ using Xunit;
 namespace ColorWarlock.Tests
 {
     /// <summary>
-    /// The update check against a loopback server of the test's own, reached as the proxy.
+    /// The update check against a loopback server of the test's own, reached as the proxy, which
+    /// answers inside the tunnel with a self-signed certificate that only these tests trust.
     /// </summary>
     public class CheckUpdatesTests : IDisposable
     {
         readonly TcpListener server = new TcpListener(IPAddress.Loopback, 0);
         readonly IWebProxy proxy = WebRequest.DefaultWebProxy;
+        readonly RemoteCertificateValidationCallback validation = ServicePointManager.ServerCertificateValidationCallback;
         readonly frmCheckUpdates dialog = new frmCheckUpdates();
+        readonly X509Certificate2 certificate = new X509Certificate2("colorwarlock.example.pfx", "");
         string response;
+        string tunnel;
         string request;
 
         public CheckUpdatesTests()
         {
+            ServicePointManager.ServerCertificateValidationCallback = (sender, presented, chain, errors) => presented.GetCertHashString() == certificate.GetCertHashString();
             server.Start();
             WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", ((IPEndPoint)server.LocalEndpoint).Port);
             new Thread(Serve) { IsBackground = true }.Start();
@@ -30,6 +37,7 @@ namespace ColorWarlock.Tests
 
         public void Dispose()
         {
+            ServicePointManager.ServerCertificateValidationCallback = validation;
             WebRequest.DefaultWebProxy = proxy;
             server.Stop();
             dialog.Dispose();
@@ -46,18 +54,34 @@ namespace ColorWarlock.Tests
                 using (TcpClient client = server.AcceptTcpClient())
                 using (NetworkStream stream = client.GetStream())
                 {
-                    StreamReader reader = new StreamReader(stream);
-                    request = reader.ReadLine();
-                    while (reader.ReadLine().Length > 0)
+                    tunnel = ReadHead(stream);
+                    byte[] opened = Encoding.UTF8.GetBytes("HTTP/1.1 200 Connection established\r\n\r\n");
+                    stream.Write(opened, 0, opened.Length);
+                    using (SslStream tls = new SslStream(stream))
                     {
+                        tls.AuthenticateAsServer(certificate);
+                        request = ReadHead(tls);
+                        byte[] bytes = Encoding.UTF8.GetBytes(response);
+                        tls.Write(bytes, 0, bytes.Length);
                     }
-                    byte[] bytes = Encoding.UTF8.GetBytes(response);
-                    stream.Write(bytes, 0, bytes.Length);
                 }
             }
             catch (SocketException)
             {
             }
+        }
+
+        /// <summary>
+        /// Reads a request's head and returns its first line.
+        /// </summary>
+        static string ReadHead(Stream stream)
+        {
+            StreamReader reader = new StreamReader(stream);
+            string line = reader.ReadLine();
+            while (reader.ReadLine().Length > 0)
+            {
+            }
+            return line;
         }
 
         void Answer(string status, string body)
@@ -95,7 +119,8 @@ namespace ColorWarlock.Tests
             }
             Application.DoEvents();
 
-            Assert.Equal("GET http://colorwarlock.example/colorwarlock/versioninfo.xml HTTP/1.1", request);
+            Assert.Equal("CONNECT colorwarlock.example:443 HTTP/1.1", tunnel);
+            Assert.Equal("GET /colorwarlock/versioninfo.xml HTTP/1.1", request);
             Assert.Equal("2.0.0.0", ChartBuilder.Get<Label>(dialog, "lblYourVersion").Text);
             Assert.Equal("2.1.0.0", ChartBuilder.Get<Label>(dialog, "lblNewVersion").Text);
             Assert.Equal("3/14/2011", ChartBuilder.Get<Label>(dialog, "lblNewVersionDate").Text);
