@@ -2,7 +2,7 @@
 """Stand-in for the update server that the Check for Updates dialog asks.
 
 The dialog fetches https://colorwarlock.example/colorwarlock/versioninfo.xml, a host that
-can't be had here. This small server is reached as the program's proxy (https_proxy pointing
+can't be had here. This small server is reached as the program's proxy (http_proxy pointing
 here): it opens each CONNECT tunnel, speaks TLS inside it with colorwarlock.example.pem, and
 answers GET with the file under its colorwarlock/ folder at the request's path, and 404
 otherwise. A plain GET with a whole URL, the form a proxy gets over http, is answered the same.
