@@ -378,11 +378,11 @@ namespace ColorWarlock {
 
                                 if (ColorName.Length == 0)
                                 {
-                                    colorList.Items.Add("RGB(" + ColorRed + ", " + ColorGreen + ", " + ColorBlue + ")" + "::" + ColorChartFunctions.FullHexColorNoPound(Color.FromArgb(Convert.ToInt16("255"), Convert.ToInt16(ColorRed), Convert.ToInt16(ColorGreen), Convert.ToInt16(ColorBlue))));
+                                    colorList.Items.Add("RGB(" + ColorRed + ", " + ColorGreen + ", " + ColorBlue + ")" + "::" + ColorChartFunctions.FullHexColorNoPound(Color.FromArgb(255, Convert.ToInt16(ColorRed), Convert.ToInt16(ColorGreen), Convert.ToInt16(ColorBlue))));
                                 }
                                 else
                                 {
-                                    colorList.Items.Add(ColorName + "::" + ColorChartFunctions.FullHexColorNoPound(Color.FromArgb(Convert.ToInt16("255"), Convert.ToInt16(ColorRed), Convert.ToInt16(ColorGreen), Convert.ToInt16(ColorBlue))));
+                                    colorList.Items.Add(ColorName + "::" + ColorChartFunctions.FullHexColorNoPound(Color.FromArgb(255, Convert.ToInt16(ColorRed), Convert.ToInt16(ColorGreen), Convert.ToInt16(ColorBlue))));
                                 }
                             }
 
@@ -424,11 +424,11 @@ namespace ColorWarlock {
 
                                 if (ColorName.Length == 0)
                                 {
-                                    colorList.Items.Add("RGB(" + ColorRed + ", " + ColorGreen + ", " + ColorBlue + ")" + "::" + ColorChartFunctions.FullHexColorNoPound(Color.FromArgb(Convert.ToInt16("255"), Convert.ToInt16(ColorRed), Convert.ToInt16(ColorGreen), Convert.ToInt16(ColorBlue))));
+                                    colorList.Items.Add("RGB(" + ColorRed + ", " + ColorGreen + ", " + ColorBlue + ")" + "::" + ColorChartFunctions.FullHexColorNoPound(Color.FromArgb(255, Convert.ToInt16(ColorRed), Convert.ToInt16(ColorGreen), Convert.ToInt16(ColorBlue))));
                                 }
                                 else
                                 {
-                                    colorList.Items.Add(ColorName + "::" + ColorChartFunctions.FullHexColorNoPound(Color.FromArgb(Convert.ToInt16("255"), Convert.ToInt16(ColorRed), Convert.ToInt16(ColorGreen), Convert.ToInt16(ColorBlue))));
+                                    colorList.Items.Add(ColorName + "::" + ColorChartFunctions.FullHexColorNoPound(Color.FromArgb(255, Convert.ToInt16(ColorRed), Convert.ToInt16(ColorGreen), Convert.ToInt16(ColorBlue))));
                                 }
                             }
                             else if (
@@ -1326,14 +1326,14 @@ namespace ColorWarlock {
             scGValue.Value = picCurrentColor.BackColor.G;
             scBValue.Value = picCurrentColor.BackColor.B;
             // The R, G and B swatches show each channel alone at full alpha.
-            picRColor.BackColor = Color.FromArgb(System.Convert.ToInt32("255"), scRValue.Value, System.Convert.ToInt32("0"), System.Convert.ToInt32("0"));
-            picGColor.BackColor = Color.FromArgb(System.Convert.ToInt32("255"), System.Convert.ToInt32("0"), scGValue.Value, System.Convert.ToInt32("0"));
-            picBColor.BackColor = Color.FromArgb(System.Convert.ToInt32("255"), System.Convert.ToInt32("0"), System.Convert.ToInt32("0"), scBValue.Value);
-            picRColor.BackColor = Color.FromArgb(System.Convert.ToInt32("255"), scRValue.Value, System.Convert.ToInt32("0"), System.Convert.ToInt32("0"));
+            picRColor.BackColor = Color.FromArgb(255, scRValue.Value, 0, 0);
+            picGColor.BackColor = Color.FromArgb(255, 0, scGValue.Value, 0);
+            picBColor.BackColor = Color.FromArgb(255, 0, 0, scBValue.Value);
+            picRColor.BackColor = Color.FromArgb(255, scRValue.Value, 0, 0);
             lblRedColor.Text = System.Convert.ToString(picCurrentColor.BackColor.R);
-            picGColor.BackColor = Color.FromArgb(System.Convert.ToInt32("255"), System.Convert.ToInt32("0"), scGValue.Value, System.Convert.ToInt32("0"));
+            picGColor.BackColor = Color.FromArgb(255, 0, scGValue.Value, 0);
             lblGreenColor.Text = System.Convert.ToString(picCurrentColor.BackColor.G);
-            picBColor.BackColor = Color.FromArgb(System.Convert.ToInt32("255"), System.Convert.ToInt32("0"), System.Convert.ToInt32("0"), scBValue.Value);
+            picBColor.BackColor = Color.FromArgb(255, 0, 0, scBValue.Value);
             lblBlueColor.Text = System.Convert.ToString(picCurrentColor.BackColor.B);
 
         }
@@ -1349,14 +1349,14 @@ namespace ColorWarlock {
                 scRValue.Value = picCurrentColor.BackColor.R;
                 scGValue.Value = picCurrentColor.BackColor.G;
                 scBValue.Value = picCurrentColor.BackColor.B;
-                picRColor.BackColor = Color.FromArgb(System.Convert.ToInt32("255"), scRValue.Value, System.Convert.ToInt32("0"), System.Convert.ToInt32("0"));
-                picGColor.BackColor = Color.FromArgb(System.Convert.ToInt32("255"), System.Convert.ToInt32("0"), scGValue.Value, System.Convert.ToInt32("0"));
-                picBColor.BackColor = Color.FromArgb(System.Convert.ToInt32("255"), System.Convert.ToInt32("0"), System.Convert.ToInt32("0"), scBValue.Value);
-                picRColor.BackColor = Color.FromArgb(System.Convert.ToInt32("255"), scRValue.Value, System.Convert.ToInt32("0"), System.Convert.ToInt32("0"));
+                picRColor.BackColor = Color.FromArgb(255, scRValue.Value, 0, 0);
+                picGColor.BackColor = Color.FromArgb(255, 0, scGValue.Value, 0);
+                picBColor.BackColor = Color.FromArgb(255, 0, 0, scBValue.Value);
+                picRColor.BackColor = Color.FromArgb(255, scRValue.Value, 0, 0);
                 lblRedColor.Text = System.Convert.ToString(picCurrentColor.BackColor.R);
-                picGColor.BackColor = Color.FromArgb(System.Convert.ToInt32("255"), System.Convert.ToInt32("0"), scGValue.Value, System.Convert.ToInt32("0"));
+                picGColor.BackColor = Color.FromArgb(255, 0, scGValue.Value, 0);
                 lblGreenColor.Text = System.Convert.ToString(picCurrentColor.BackColor.G);
-                picBColor.BackColor = Color.FromArgb(System.Convert.ToInt32("255"), System.Convert.ToInt32("0"), System.Convert.ToInt32("0"), scBValue.Value);
+                picBColor.BackColor = Color.FromArgb(255, 0, 0, scBValue.Value);
                 lblBlueColor.Text = System.Convert.ToString(picCurrentColor.BackColor.B);
             }
         }
@@ -1424,11 +1424,11 @@ namespace ColorWarlock {
                 lblCurrentColor.Text = ColorChartFunctions.FullHexColor(picCurrentColor.BackColor);
             }
 
-            picRColor.BackColor = Color.FromArgb(System.Convert.ToInt32("255"), scRValue.Value, System.Convert.ToInt32("0"), System.Convert.ToInt32("0"));
+            picRColor.BackColor = Color.FromArgb(255, scRValue.Value, 0, 0);
             lblRedColor.Text = System.Convert.ToString(picCurrentColor.BackColor.R);
-            picGColor.BackColor = Color.FromArgb(System.Convert.ToInt32("255"), System.Convert.ToInt32("0"), scGValue.Value, System.Convert.ToInt32("0"));
+            picGColor.BackColor = Color.FromArgb(255, 0, scGValue.Value, 0);
             lblGreenColor.Text = System.Convert.ToString(picCurrentColor.BackColor.G);
-            picBColor.BackColor = Color.FromArgb(System.Convert.ToInt32("255"), System.Convert.ToInt32("0"), System.Convert.ToInt32("0"), scBValue.Value);
+            picBColor.BackColor = Color.FromArgb(255, 0, 0, scBValue.Value);
             lblBlueColor.Text = System.Convert.ToString(picCurrentColor.BackColor.B);
         }
 
@@ -1444,7 +1444,7 @@ namespace ColorWarlock {
 
         private void scRValue_ValueChanged(System.Object sender, System.EventArgs e)
         {
-            picRColor.BackColor = Color.FromArgb(System.Convert.ToInt32("255"), scRValue.Value, System.Convert.ToInt32("0"), System.Convert.ToInt32("0"));
+            picRColor.BackColor = Color.FromArgb(255, scRValue.Value, 0, 0);
             lblRedColor.Text = picRColor.BackColor.R.ToString();
         }
 
@@ -1455,7 +1455,7 @@ namespace ColorWarlock {
 
         private void scGValue_ValueChanged(System.Object sender, System.EventArgs e)
         {
-            picGColor.BackColor = Color.FromArgb(System.Convert.ToInt32("255"), System.Convert.ToInt32("0"), scGValue.Value, System.Convert.ToInt32("0"));
+            picGColor.BackColor = Color.FromArgb(255, 0, scGValue.Value, 0);
             lblGreenColor.Text = picGColor.BackColor.G.ToString();
         }
 
@@ -1466,7 +1466,7 @@ namespace ColorWarlock {
 
         private void scBValue_ValueChanged(System.Object sender, System.EventArgs e)
         {
-            picBColor.BackColor = Color.FromArgb(System.Convert.ToInt32("255"), System.Convert.ToInt32("0"), System.Convert.ToInt32("0"), scBValue.Value);
+            picBColor.BackColor = Color.FromArgb(255, 0, 0, scBValue.Value);
             lblBlueColor.Text = picBColor.BackColor.B.ToString();
         }
 
@@ -1534,7 +1534,7 @@ namespace ColorWarlock {
                 return;
             }
 
-            picCurrentColor.BackColor = System.Drawing.Color.FromArgb(System.Convert.ToInt32("255"), System.Convert.ToInt32(RGBValues[0]), System.Convert.ToInt32(RGBValues[1]), System.Convert.ToInt32(RGBValues[2]));
+            picCurrentColor.BackColor = System.Drawing.Color.FromArgb(255, System.Convert.ToInt32(RGBValues[0]), System.Convert.ToInt32(RGBValues[1]), System.Convert.ToInt32(RGBValues[2]));
             txtHTMLValue.Text = ColorChartFunctions.FullHexColor(picCurrentColor.BackColor);
             scRValue.Value = picCurrentColor.BackColor.R;
             scGValue.Value = picCurrentColor.BackColor.G;
@@ -1919,7 +1919,7 @@ namespace ColorWarlock {
             lblBlueColor.Text = System.Convert.ToString(scBValue.Value);
             // Sliders are set by code here, and the Scroll handlers run only on user drags. So the
             // current colour and the text boxes are updated directly.
-            picCurrentColor.BackColor = System.Drawing.Color.FromArgb(System.Convert.ToInt32("255"), scRValue.Value, scGValue.Value, scBValue.Value);
+            picCurrentColor.BackColor = System.Drawing.Color.FromArgb(255, scRValue.Value, scGValue.Value, scBValue.Value);
             txtHTMLValue.Text = System.Convert.ToString(ColorChartFunctions.FullHexColor(picCurrentColor.BackColor));
             txtRGBValue.Text = System.Convert.ToString(ColorChartFunctions.FullRGBColor(picCurrentColor.BackColor.R, picCurrentColor.BackColor.G, picCurrentColor.BackColor.B));
         }
@@ -1928,14 +1928,14 @@ namespace ColorWarlock {
             var rnd = new Random();
             // Next(0, 128) gives 0 to 127, and adding 127 gives 127 to 254, the upper half of each
             // channel.
-            scRValue.Value = rnd.Next(0, (int)(128)) + (int)(127);
-            scGValue.Value = rnd.Next(0, (int)(128)) + (int)(127);
-            scBValue.Value = rnd.Next(0, (int)(128)) + (int)(127);
+            scRValue.Value = rnd.Next(0, 128) + 127;
+            scGValue.Value = rnd.Next(0, 128) + 127;
+            scBValue.Value = rnd.Next(0, 128) + 127;
 
             lblRedColor.Text = System.Convert.ToString(scRValue.Value);
             lblGreenColor.Text = System.Convert.ToString(scGValue.Value);
             lblBlueColor.Text = System.Convert.ToString(scBValue.Value);
-            picCurrentColor.BackColor = System.Drawing.Color.FromArgb(System.Convert.ToInt32("255"), scRValue.Value, scGValue.Value, scBValue.Value);
+            picCurrentColor.BackColor = System.Drawing.Color.FromArgb(255, scRValue.Value, scGValue.Value, scBValue.Value);
             txtHTMLValue.Text = System.Convert.ToString(ColorChartFunctions.FullHexColor(picCurrentColor.BackColor));
             txtRGBValue.Text = System.Convert.ToString(ColorChartFunctions.FullRGBColor(picCurrentColor.BackColor.R, picCurrentColor.BackColor.G, picCurrentColor.BackColor.B));
         }
@@ -1944,14 +1944,14 @@ namespace ColorWarlock {
             var rnd = new Random();
             // Next(128, 255) gives 128 to 254, and subtracting 127 gives 1 to 127, the lower half
             // of each channel.
-            scRValue.Value = rnd.Next((int)(128), 255) - 127;
-            scGValue.Value = rnd.Next((int)(128), 255) - (int)(127);
-            scBValue.Value = rnd.Next((int)(128), 255) - (int)(127);
+            scRValue.Value = rnd.Next(128, 255) - 127;
+            scGValue.Value = rnd.Next(128, 255) - 127;
+            scBValue.Value = rnd.Next(128, 255) - 127;
 
             lblRedColor.Text = System.Convert.ToString(scRValue.Value);
             lblGreenColor.Text = System.Convert.ToString(scGValue.Value);
             lblBlueColor.Text = System.Convert.ToString(scBValue.Value);
-            picCurrentColor.BackColor = System.Drawing.Color.FromArgb(System.Convert.ToInt32("255"), scRValue.Value, scGValue.Value, scBValue.Value);
+            picCurrentColor.BackColor = System.Drawing.Color.FromArgb(255, scRValue.Value, scGValue.Value, scBValue.Value);
             txtHTMLValue.Text = System.Convert.ToString(ColorChartFunctions.FullHexColor(picCurrentColor.BackColor));
             txtRGBValue.Text = System.Convert.ToString(ColorChartFunctions.FullRGBColor(picCurrentColor.BackColor.R, picCurrentColor.BackColor.G, picCurrentColor.BackColor.B));
         }
@@ -2344,7 +2344,7 @@ namespace ColorWarlock {
         private void UpdateCurrentScrollColorAndInfo()
         {
             // Alpha is fixed at 255 wherever colours are built, so every chart colour is opaque.
-            Color newColor = System.Drawing.Color.FromArgb(System.Convert.ToInt32("255"), scRValue.Value, scGValue.Value, scBValue.Value);
+            Color newColor = System.Drawing.Color.FromArgb(255, scRValue.Value, scGValue.Value, scBValue.Value);
             picCurrentColor.BackColor = newColor;
             this.txtHTMLValue.Text = System.Convert.ToString(ColorChartFunctions.FullHexColor(picCurrentColor.BackColor));
             this.txtRGBValue.Text = System.Convert.ToString(ColorChartFunctions.FullRGBColor(picCurrentColor.BackColor.R, picCurrentColor.BackColor.G, picCurrentColor.BackColor.B));
