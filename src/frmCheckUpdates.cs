@@ -122,7 +122,7 @@ namespace ColorWarlock
                     AuthorNews = "Thank you for using Color Warlock! This product was released as part of NANY 2011 at DonationCoder.com.@NEWLINE@@NEWLINE@We hope you enjoy using Color Warlock.@NEWLINE@@NEWLINE@Jordan P. (colorsmith)";
                 }
                 AuthorNews = Regex.Replace(AuthorNews, "@NEWLINE@", Environment.NewLine);
-                txtNews.Text = WhatsNew.ToString();
+                txtNews.Text = WhatsNew;
                 
                 // Change the 'download' text to 'visit' depending on the link type.
 				if (UpdateURL.Contains(".zip") || UpdateURL.Contains(".exe") || UpdateURL.Contains(".7z") || UpdateURL.Contains(".rar"))

@@ -195,7 +195,7 @@ namespace ColorWarlock {
                     int counter = -1;
                     // The whole file is read once just to count lines. Subtracting the header line
                     // gives the colour count shown on the label.
-                    int arraylength = Convert.ToInt32(File.ReadAllLines(CustomColorFileName).Length - 1);
+                    int arraylength = File.ReadAllLines(CustomColorFileName).Length - 1;
                     string line, s;
                     while ((line = reader.ReadLine()) != null)
                     {
@@ -207,21 +207,21 @@ namespace ColorWarlock {
                             // author and website are filled. Fields missing from the header are
                             // cleared, and a header with more than 3 fields leaves all three boxes
                             // unchanged.
-                            if (ss.Length.ToString() == "1")
+                            if (ss.Length == 1)
                             {
                                 lblColorCount.Text = System.Convert.ToString(arraylength);
                                 txtChartName.Text = ss[0].Trim(); //chart name
                                 txtChartAuthor.Text = ""; //chart author
                                 txtChartAuthorWebsite.Text = ""; //chart author website
                             }
-                            else if (ss.Length.ToString() == "2")
+                            else if (ss.Length == 2)
                             {
                                 lblColorCount.Text = System.Convert.ToString(arraylength);
                                 txtChartName.Text = ss[0].Trim(); //chart name
                                 txtChartAuthor.Text = ss[1].Trim(); //chart author
                                 txtChartAuthorWebsite.Text = ""; //chart author website
                             }
-                            else if (ss.Length.ToString() == "3")
+                            else if (ss.Length == 3)
                             {
                                 lblColorCount.Text = System.Convert.ToString(arraylength);
                                 txtChartName.Text = ss[0].Trim(); //chart name
@@ -558,7 +558,7 @@ namespace ColorWarlock {
                     l = 1 - r;
                     // Because r and l sum to 1, each channel stays between the two endpoint
                     // values, within 0 to 255. The byte cast and Abs leave such values unchanged.
-                    newColor = Color.FromArgb((Int32)(Byte)System.Math.Abs(System.Convert.ToInt32((byte)(end.R) * r + start.R * l)), (Int32)(Byte)System.Math.Abs(System.Convert.ToInt32((byte)(end.G) * r + start.G * l)), (Int32)(Byte)System.Math.Abs(System.Convert.ToInt32((byte)(end.B) * r + start.B * l)));
+                    newColor = Color.FromArgb((Byte)System.Math.Abs(System.Convert.ToInt32(end.R * r + start.R * l)), (Byte)System.Math.Abs(System.Convert.ToInt32(end.G * r + start.G * l)), (Byte)System.Math.Abs(System.Convert.ToInt32(end.B * r + start.B * l)));
                     colorList.Items.Add(ColorChartFunctions.FullHexColor(newColor) + "::" + ColorChartFunctions.FullHexColorNoPound(newColor));
                 }
                 colorList.Items.Add(ColorChartFunctions.FullHexColor(end) + "::" + ColorChartFunctions.FullHexColorNoPound(end));
@@ -594,7 +594,7 @@ namespace ColorWarlock {
                     r2 = (NewSteps2 + 1) * i2;
                     l2 = 1 - r2;
 
-                    newColor2 = Color.FromArgb((Int32)(Byte)System.Math.Abs(System.Convert.ToInt32((byte)(end.R) * r2 + start.R * l2)), (Int32)(Byte)System.Math.Abs(System.Convert.ToInt32((byte)(end.G) * r2 + start.G * l2)), (Int32)(Byte)System.Math.Abs(System.Convert.ToInt32((byte)(end.B) * r2 + start.B * l2)));
+                    newColor2 = Color.FromArgb((Byte)System.Math.Abs(System.Convert.ToInt32(end.R * r2 + start.R * l2)), (Byte)System.Math.Abs(System.Convert.ToInt32(end.G * r2 + start.G * l2)), (Byte)System.Math.Abs(System.Convert.ToInt32(end.B * r2 + start.B * l2)));
                     colorBlendList.Items.Add(ColorChartFunctions.FullHexColor(newColor2) + "::" + ColorChartFunctions.FullHexColorNoPound(newColor2));
                 }
                 colorBlendList.Items.Add(ColorChartFunctions.FullHexColor(end) + "::" + ColorChartFunctions.FullHexColorNoPound(end));
@@ -1016,7 +1016,7 @@ namespace ColorWarlock {
 
                 //Gets the text
                 e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
-                e.Graphics.DrawString(HexColorfromList[0].ToString() + " - [" + Convert.ToString(ColorChartFunctions.FullHexColor(MyColor)) + "]", colorList.Font, MyForeColor, e.Bounds.Height + 7, (e.Bounds.Height - colorList.Font.Height) / 2 + e.Bounds.Top);
+                e.Graphics.DrawString(HexColorfromList[0] + " - [" + ColorChartFunctions.FullHexColor(MyColor) + "]", colorList.Font, MyForeColor, e.Bounds.Height + 7, (e.Bounds.Height - colorList.Font.Height) / 2 + e.Bounds.Top);
 
                 //Here is our border.  It only appears when we are selected.  Otherwise it is blank
                 Rectangle BorderRectSelected = default(Rectangle);
@@ -1103,12 +1103,12 @@ namespace ColorWarlock {
                 if (MyColor.IsNamedColor)
                 {
                     e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.SystemDefault;
-                    e.Graphics.DrawString(Convert.ToString(ColorChartFunctions.FullHexColor(MyColor)), colorList.Font, MyForeColor, e.Bounds.Height + 7, (e.Bounds.Height - colorList.Font.Height) / 2 + e.Bounds.Top);
+                    e.Graphics.DrawString(ColorChartFunctions.FullHexColor(MyColor), colorList.Font, MyForeColor, e.Bounds.Height + 7, (e.Bounds.Height - colorList.Font.Height) / 2 + e.Bounds.Top);
                 }
                 else
                 {
                     e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.SystemDefault;
-                    e.Graphics.DrawString(Convert.ToString(ColorChartFunctions.FullHexColor(MyColor)), colorList.Font, MyForeColor, e.Bounds.Height + 7, (e.Bounds.Height - colorList.Font.Height) / 2 + e.Bounds.Top);
+                    e.Graphics.DrawString(ColorChartFunctions.FullHexColor(MyColor), colorList.Font, MyForeColor, e.Bounds.Height + 7, (e.Bounds.Height - colorList.Font.Height) / 2 + e.Bounds.Top);
                 }
 
                 //Here is our border.  It only appears when we are selected.  Otherwise it is blank
@@ -1320,8 +1320,8 @@ namespace ColorWarlock {
         private void colorCombo_SelectedIndexChanged(System.Object sender, System.EventArgs e)
         {
             picCurrentColor.BackColor = (Color)(colorCombo.SelectedItem);
-            txtHTMLValue.Text = System.Convert.ToString(ColorChartFunctions.FullHexColor(picCurrentColor.BackColor));
-            txtRGBValue.Text = System.Convert.ToString(ColorChartFunctions.FullRGBColor(picCurrentColor.BackColor.R, picCurrentColor.BackColor.G, picCurrentColor.BackColor.B));
+            txtHTMLValue.Text = ColorChartFunctions.FullHexColor(picCurrentColor.BackColor);
+            txtRGBValue.Text = ColorChartFunctions.FullRGBColor(picCurrentColor.BackColor.R, picCurrentColor.BackColor.G, picCurrentColor.BackColor.B);
             scRValue.Value = picCurrentColor.BackColor.R;
             scGValue.Value = picCurrentColor.BackColor.G;
             scBValue.Value = picCurrentColor.BackColor.B;
@@ -1344,8 +1344,8 @@ namespace ColorWarlock {
             {
                 string[] HexColorfromList = Regex.Split(colorList.SelectedItem.ToString(), SplitDelimiter);
                 picCurrentColor.BackColor = ColorChartFunctions.HexToColor(HexColorfromList[1]);
-                txtHTMLValue.Text = System.Convert.ToString(ColorChartFunctions.FullHexColor(picCurrentColor.BackColor));
-                txtRGBValue.Text = System.Convert.ToString(ColorChartFunctions.FullRGBColor(picCurrentColor.BackColor.R, picCurrentColor.BackColor.G, picCurrentColor.BackColor.B));
+                txtHTMLValue.Text = ColorChartFunctions.FullHexColor(picCurrentColor.BackColor);
+                txtRGBValue.Text = ColorChartFunctions.FullRGBColor(picCurrentColor.BackColor.R, picCurrentColor.BackColor.G, picCurrentColor.BackColor.B);
                 scRValue.Value = picCurrentColor.BackColor.R;
                 scGValue.Value = picCurrentColor.BackColor.G;
                 scBValue.Value = picCurrentColor.BackColor.B;
@@ -1543,7 +1543,7 @@ namespace ColorWarlock {
 
         private void txtRGBValue_Leave(System.Object sender, System.EventArgs e)
         {
-            txtRGBValue.Text = System.Convert.ToString(ColorChartFunctions.FullRGBColor(picCurrentColor.BackColor.R, picCurrentColor.BackColor.G, picCurrentColor.BackColor.B));
+            txtRGBValue.Text = ColorChartFunctions.FullRGBColor(picCurrentColor.BackColor.R, picCurrentColor.BackColor.G, picCurrentColor.BackColor.B);
         }
 
         private void txtHTMLValue_KeyUp(System.Object sender, System.Windows.Forms.KeyEventArgs e)
@@ -1557,7 +1557,7 @@ namespace ColorWarlock {
             }
 
             this.picCurrentColor.BackColor = ColorChartFunctions.HexToColor(this.txtHTMLValue.Text);
-            txtRGBValue.Text = System.Convert.ToString(ColorChartFunctions.FullRGBColor(picCurrentColor.BackColor.R, picCurrentColor.BackColor.G, picCurrentColor.BackColor.B));
+            txtRGBValue.Text = ColorChartFunctions.FullRGBColor(picCurrentColor.BackColor.R, picCurrentColor.BackColor.G, picCurrentColor.BackColor.B);
             scRValue.Value = picCurrentColor.BackColor.R;
             scGValue.Value = picCurrentColor.BackColor.G;
             scBValue.Value = picCurrentColor.BackColor.B;
@@ -1920,8 +1920,8 @@ namespace ColorWarlock {
             // Sliders are set by code here, and the Scroll handlers run only on user drags. So the
             // current colour and the text boxes are updated directly.
             picCurrentColor.BackColor = System.Drawing.Color.FromArgb(255, scRValue.Value, scGValue.Value, scBValue.Value);
-            txtHTMLValue.Text = System.Convert.ToString(ColorChartFunctions.FullHexColor(picCurrentColor.BackColor));
-            txtRGBValue.Text = System.Convert.ToString(ColorChartFunctions.FullRGBColor(picCurrentColor.BackColor.R, picCurrentColor.BackColor.G, picCurrentColor.BackColor.B));
+            txtHTMLValue.Text = ColorChartFunctions.FullHexColor(picCurrentColor.BackColor);
+            txtRGBValue.Text = ColorChartFunctions.FullRGBColor(picCurrentColor.BackColor.R, picCurrentColor.BackColor.G, picCurrentColor.BackColor.B);
         }
 
         private void CreateRandomLightColor_Click(System.Object sender, System.EventArgs e){        
@@ -1936,8 +1936,8 @@ namespace ColorWarlock {
             lblGreenColor.Text = System.Convert.ToString(scGValue.Value);
             lblBlueColor.Text = System.Convert.ToString(scBValue.Value);
             picCurrentColor.BackColor = System.Drawing.Color.FromArgb(255, scRValue.Value, scGValue.Value, scBValue.Value);
-            txtHTMLValue.Text = System.Convert.ToString(ColorChartFunctions.FullHexColor(picCurrentColor.BackColor));
-            txtRGBValue.Text = System.Convert.ToString(ColorChartFunctions.FullRGBColor(picCurrentColor.BackColor.R, picCurrentColor.BackColor.G, picCurrentColor.BackColor.B));
+            txtHTMLValue.Text = ColorChartFunctions.FullHexColor(picCurrentColor.BackColor);
+            txtRGBValue.Text = ColorChartFunctions.FullRGBColor(picCurrentColor.BackColor.R, picCurrentColor.BackColor.G, picCurrentColor.BackColor.B);
         }
 
         private void CreateRandomDarkColor_Click(System.Object sender, System.EventArgs e){        
@@ -1952,8 +1952,8 @@ namespace ColorWarlock {
             lblGreenColor.Text = System.Convert.ToString(scGValue.Value);
             lblBlueColor.Text = System.Convert.ToString(scBValue.Value);
             picCurrentColor.BackColor = System.Drawing.Color.FromArgb(255, scRValue.Value, scGValue.Value, scBValue.Value);
-            txtHTMLValue.Text = System.Convert.ToString(ColorChartFunctions.FullHexColor(picCurrentColor.BackColor));
-            txtRGBValue.Text = System.Convert.ToString(ColorChartFunctions.FullRGBColor(picCurrentColor.BackColor.R, picCurrentColor.BackColor.G, picCurrentColor.BackColor.B));
+            txtHTMLValue.Text = ColorChartFunctions.FullHexColor(picCurrentColor.BackColor);
+            txtRGBValue.Text = ColorChartFunctions.FullRGBColor(picCurrentColor.BackColor.R, picCurrentColor.BackColor.G, picCurrentColor.BackColor.B);
         }
         #endregion
 
@@ -2032,8 +2032,8 @@ namespace ColorWarlock {
                     PointF center_location = Center(new RectangleF(0, 0, ScreenImage.Size.Width, ScreenImage.Size.Height));
                     // The centre is rounded up to a whole pixel so GetPixel gets integer
                     // coordinates. 81.0 stays 81, and an odd half size such as 81.5 becomes 82.
-                    Int32 center_x = (int)Math.Ceiling(Convert.ToDecimal(center_location.X));
-                    Int32 center_y = (int)Math.Ceiling(Convert.ToDecimal(center_location.Y));
+                    Int32 center_x = (int)Math.Ceiling(center_location.X);
+                    Int32 center_y = (int)Math.Ceiling(center_location.Y);
                     // The colour is read before the crosshair is drawn, so the crosshair lines
                     // never end up in the sampled value.
                     Color color_zoom = ScreenImage.GetPixel(center_x, center_y);
@@ -2085,7 +2085,7 @@ namespace ColorWarlock {
 
                     //Show the final image, and release the one it replaces
                     Image shownImage = ScreenEyeDropper.Image;
-                    ScreenEyeDropper.Image = (Image)ScreenImageClone;
+                    ScreenEyeDropper.Image = ScreenImageClone;
                     if (shownImage != null)
                     {
                         shownImage.Dispose();
@@ -2101,8 +2101,8 @@ namespace ColorWarlock {
                     scBValue.Value = picCurrentColor.BackColor.B;
 
                     // Update color text boxes.
-                    txtHTMLValue.Text = Convert.ToString(ColorChartFunctions.FullHexColor(picCurrentColor.BackColor));
-                    txtRGBValue.Text = Convert.ToString(ColorChartFunctions.FullRGBColor(picCurrentColor.BackColor.R, picCurrentColor.BackColor.G, picCurrentColor.BackColor.B));
+                    txtHTMLValue.Text = ColorChartFunctions.FullHexColor(picCurrentColor.BackColor);
+                    txtRGBValue.Text = ColorChartFunctions.FullRGBColor(picCurrentColor.BackColor.R, picCurrentColor.BackColor.G, picCurrentColor.BackColor.B);
                     // The cursor position is read again here, after the capture. It is shown as
                     // raw screen coordinates.
                     Point DisplayXY = Control.MousePosition;
@@ -2129,7 +2129,7 @@ namespace ColorWarlock {
                     // On failure the drag state is reset to match MouseUp, so later mouse moves
                     // stop grabbing the screen and the crosshair combo is usable again.
                     this.MouseDownInEyedropper = false;
-                    ScreenEyeDropper.Image = (Image)Resources.screen_eyedropper;
+                    ScreenEyeDropper.Image = Resources.screen_eyedropper;
                     Cursor = Cursors.Default;
                     crosshairCombo.Enabled = true;
                     lblXText.Text = "0";
@@ -2154,7 +2154,7 @@ namespace ColorWarlock {
                     "Error!", MessageBoxButtons.OK,
                     MessageBoxIcon.Error);
                     this.MouseDownInEyedropper = false;
-                    ScreenEyeDropper.Image = (Image)Resources.screen_eyedropper;
+                    ScreenEyeDropper.Image = Resources.screen_eyedropper;
                     Cursor = Cursors.Default;
                 this.crosshairCombo.Enabled = true;
                 this.lblXText.Text = "0";
@@ -2165,7 +2165,7 @@ namespace ColorWarlock {
         private void ScreenEyeDropper_MouseUp(System.Object sender, System.Windows.Forms.MouseEventArgs e)
         {
             this.MouseDownInEyedropper = false;
-            ScreenEyeDropper.Image = (Image)Resources.screen_eyedropper;
+            ScreenEyeDropper.Image = Resources.screen_eyedropper;
             Cursor = Cursors.Default;
             this.crosshairCombo.Enabled = true;
             this.lblXText.Text = "0";
@@ -2271,7 +2271,7 @@ namespace ColorWarlock {
         private void picStartColor_DoubleClick(System.Object sender, System.EventArgs e)
         {
             picStartColor.BackColor = picCurrentColor.BackColor;
-            txtStartColor.Text = System.Convert.ToString(ColorChartFunctions.FullHexColor(picStartColor.BackColor));
+            txtStartColor.Text = ColorChartFunctions.FullHexColor(picStartColor.BackColor);
         }
 
         private void txtStartColor_Leave(System.Object sender, System.EventArgs e)
@@ -2282,7 +2282,7 @@ namespace ColorWarlock {
         private void picEndColor_DoubleClick(System.Object sender, System.EventArgs e)
         {
             picEndColor.BackColor = picCurrentColor.BackColor;
-            txtEndColor.Text = System.Convert.ToString(ColorChartFunctions.FullHexColor(picEndColor.BackColor));
+            txtEndColor.Text = ColorChartFunctions.FullHexColor(picEndColor.BackColor);
         }
 
         private void txtEndColor_Leave(System.Object sender, System.EventArgs e)
@@ -2346,8 +2346,8 @@ namespace ColorWarlock {
             // Alpha is fixed at 255 wherever colours are built, so every chart colour is opaque.
             Color newColor = System.Drawing.Color.FromArgb(255, scRValue.Value, scGValue.Value, scBValue.Value);
             picCurrentColor.BackColor = newColor;
-            this.txtHTMLValue.Text = System.Convert.ToString(ColorChartFunctions.FullHexColor(picCurrentColor.BackColor));
-            this.txtRGBValue.Text = System.Convert.ToString(ColorChartFunctions.FullRGBColor(picCurrentColor.BackColor.R, picCurrentColor.BackColor.G, picCurrentColor.BackColor.B));
+            this.txtHTMLValue.Text = ColorChartFunctions.FullHexColor(picCurrentColor.BackColor);
+            this.txtRGBValue.Text = ColorChartFunctions.FullRGBColor(picCurrentColor.BackColor.R, picCurrentColor.BackColor.G, picCurrentColor.BackColor.B);
         }
 
         #endregion
