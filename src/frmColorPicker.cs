@@ -125,8 +125,7 @@ namespace ColorWarlock {
         {
             try
             {
-                //Setup our split delimiter and our Chart Creator array
-                string d = "::";
+                //Setup our Chart Creator array
                 ColorChartXML colorchartxml = new ColorChartXML();
                 colorchartxml.ChartDetails.FileFormatVersion = 2;
                 colorchartxml.ChartDetails.Name = txtChartName.Text.Trim();
@@ -140,7 +139,7 @@ namespace ColorWarlock {
                 {
                     // Regex.Split treats the delimiter as a pattern. "::" has no special meaning
                     // in a pattern, so this splits on the literal text.
-                    s = Regex.Split(obj.ToString(), d);
+                    s = Regex.Split(obj.ToString(), SplitDelimiter);
                     colorchart = new ColorChart();
                     colorchart.ColorName = s[0].Trim();
                     colorchart.ColorHex = s[1].Trim();
