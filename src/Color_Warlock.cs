@@ -41,12 +41,12 @@ namespace ColorWarlock
                 roundedRect.AddArc(Bounds.X, Bounds.Y + Bounds.Height - CornerRadius, CornerRadius, CornerRadius, 90, 90);
                 roundedRect.CloseAllFigures();
 
-                var colors = new float[] { 0f, 0.2f, 0.4f, 0.6f, 0.8f, 1f };
+                var ramp = new float[] { 0f, 0.2f, 0.4f, 0.6f, 0.8f, 1f };
                 // The gradient rect starts at (0,0) and not at Bounds.X/Y. The brush tiles, so the
                 // shading only lines up with the path when Bounds is near the origin. The Blend
                 // uses the ramp as Factors and Positions: the alpha runs evenly from 25 to 50 of FillColor.
                 var gradientBrush = new LinearGradientBrush(new Rectangle(0, 0, Bounds.Width, Bounds.Height), Color.FromArgb(25, FillColor), Color.FromArgb(50, FillColor), LinearGradientMode.Vertical);
-                var blend = new Blend { Factors = colors, Positions = colors };
+                var blend = new Blend { Factors = ramp, Positions = ramp };
                 gradientBrush.Blend = blend;
                 RoundRectGraphics.FillPath(gradientBrush, roundedRect);
                 // The brush is disposed before the border is drawn, so the fill never covers the
@@ -194,26 +194,26 @@ namespace ColorWarlock
             protected override void OnRenderSeparator(ToolStripSeparatorRenderEventArgs e)
             {
 
-                Pen buffer = new Pen(SystemColors.ControlDark, 1.0F);
-                buffer.Alignment = PenAlignment.Center;
-                buffer.DashStyle = DashStyle.Solid;
+                Pen separatorPen = new Pen(SystemColors.ControlDark, 1.0F);
+                separatorPen.Alignment = PenAlignment.Center;
+                separatorPen.DashStyle = DashStyle.Solid;
 
                 // The separator is drawn at half the item height, from the remembered margin edge
                 // to 4 px short of the right edge.
                 e.Graphics.DrawLine(
-                         buffer, // pen
+                         separatorPen, // pen
                          new Point(MarginLeft, e.Item.Height / 2), // starting point
                          new Point(e.Item.Width - 4, e.Item.Height / 2) //ending point.
                         );
 
-                buffer.Dispose();
+                separatorPen.Dispose();
                 base.OnRenderSeparator(e);
             }
         }
 
         private static Color ContrastColor(Color color)
         {
-            int buffer = 0;
+            int shade = 0;
             // Rec. 601 luma weights, inverted, so y is 0 for white and 1 for black. Example:
             // LightGray (211,211,211) gives y ≈ 0.17, so black is returned. A colour is treated as
             // dark once its luma drops to about 127 or lower. A translucent colour is weighed by
@@ -225,14 +225,14 @@ namespace ColorWarlock
             // Below 0.5 the colour is light and gets black; 0.5 and above is dark and gets white.
             if (y < 0.5d)
             {
-                buffer = 0;
+                shade = 0;
             }
             else
             {
-                buffer = 255;
+                shade = 255;
             }
 
-            return Color.FromArgb(buffer, buffer, buffer);
+            return Color.FromArgb(shade, shade, shade);
         }
     }
 

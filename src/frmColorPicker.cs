@@ -505,16 +505,16 @@ namespace ColorWarlock {
         /// </summary>
         private bool GetKnownColor(int iARGBValue)
         {
-            Color KnownColor = default(Color);
+            Color candidate = default(Color);
             Array colors = Enum.GetValues(typeof(KnownColor));
             foreach (KnownColor knownColor in colors)
             {
-                KnownColor = System.Drawing.Color.FromKnownColor(knownColor);
+                candidate = System.Drawing.Color.FromKnownColor(knownColor);
                 // System colours are skipped because their ARGB depends on the Windows theme, so a
                 // match on them would not be a stable name.
-                if (iARGBValue == KnownColor.ToArgb() & !(KnownColor.IsSystemColor))
+                if (iARGBValue == candidate.ToArgb() & !(candidate.IsSystemColor))
                 {
-                    strKnownColor = KnownColor.Name;
+                    strKnownColor = candidate.Name;
                     return true;
                 }
             }
