@@ -2310,7 +2310,7 @@ namespace ColorWarlock {
                             // The inner loop walks backwards from the end, so RemoveAt only shifts
                             // entries that have already been checked. With hex values A B A A, the
                             // pass for index 0 removes index 3 and then index 2, leaving A B.
-                            for (int O = colorList.Items.Count - 1; O >= P + 1; O += -1)
+                            for (int O = colorList.Items.Count - 1; O >= P + 1; O--)
                             {
                                 Q = Regex.Split(colorList.Items[O].ToString(), SplitDelimiter);
                                 // The comparison is plain string equality, so the same colour
